@@ -1,0 +1,15 @@
+using DrareMex;
+
+
+namespace DrareMex
+{
+    public class AI_LHole_Trading
+    {
+
+        public AI_LHole_Trading()
+        {
+            
+        }
+    }
+
+}
