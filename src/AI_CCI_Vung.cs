@@ -51,6 +51,13 @@ namespace DrareMex
         public int Position { get; set; } // Signal: 1:Long;-1:Short;0;none
     }
 
+    // cciSignalLongShort.Position 값
+    public static class CCIPositionType
+    {
+        public const int Long = 1;
+        public const int Short = -1;
+    }
+
     public class AI_CCI_Trading
     {
         /// <summary>

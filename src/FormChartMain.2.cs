@@ -24,10 +24,6 @@ using System.Diagnostics.Eventing.Reader;
 using System.Diagnostics.Eventing;
 using System.Management.Instrumentation;
 using static System.DateTimeKind;
-using static BitRader_2._0.GlobalUtilities;
-using BitRader_2._0;
-using static DrareMex.GenTsClient;
-using BinanceFutureApi;
 namespace DrareMex
 {
     public partial class FormChartMain : Form

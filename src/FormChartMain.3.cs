@@ -1,4 +1,3 @@
-using FenvoNorDigital2;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -293,7 +293,7 @@ namespace DrareMex
                                 AutoCalcBuySell = true // 혹시 모르니 명시
                             };
                             var engine = new VolumeProfileAnalyzer { Opt = opt };
-                            SRLine = engine.Analyze(candleList_Buffer_Meta, atrContext: atrCtx);
+                            SRLine = engine.Analyze(candleList_Buffer_Meta, atr: atrCtx);
 
 
                             // VolumeProfile 설정 생성
@@ -372,12 +372,12 @@ namespace DrareMex
                             //  V8 엔진 생성
                             var engineV8 = new FuturesSpikeScannerV8(
                                 symbol: strSymbol,
-                                timeframe: SpikeEngineV8TimeframeKind,
-                                minBuffer: () => candlesForEngine,       // Closure 형태 지원
-                                extProvider: extProvider,
-                                orderFlowProvider: orderFlowProvider,
-                                depthProvider: depthProvider,
-                                winRateTuner: winRateTuner
+                                timeframeKind: SpikeEngineV8TimeframeKind,
+                                getCandles: () => candlesForEngine,       // Closure 형태 지원
+                                getExternal: extProvider,
+                                getOrderFlow: orderFlowProvider,
+                                getDepth: depthProvider,
+                                tuner: winRateTuner
                             );
 
                             //  스캔 실행

@@ -1,5 +1,3 @@
-using DrareMex.Models;
-using DrareMex.Services;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 using System.Text.Json;
@@ -46,6 +44,15 @@ namespace DrareMex
         public DateTime dtCandlePrev = DateTime.MinValue;
         public DateTime dtCandleCurr = DateTime.MinValue;
         public DateTime dtCandleNext = DateTime.MinValue;                
+
+        public static FormChartMain pMain;
+        // 0: 일반 캔들, 1: 하이킨아시 (FormSignalList 에서도 설정)
+        public static int nChartMode = 0;
+        public List<CandleData> candleList = new List<CandleData>();
+        public Bitmap cCandleChartBitmap;
+        public Bitmap[] cBottomChartBitmap = new Bitmap[3];
+        // WPF 창 (dynamic: Mono 에서 WPF 타입 필드가 있으면 클래스 로드 불가)
+        public dynamic wpfReport;
 
         public BitgetFuturesCandleHttpClient _BitgetFuturesCandleHttpClient = new BitgetFuturesCandleHttpClient();
         public string strSymbolBuffer = "BTCUSDT";

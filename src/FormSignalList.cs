@@ -33,7 +33,7 @@ namespace DrareMex
 
         public string strChatID = "YOUR_CHAT_ID";
         public string strChatID_Group = "YOUR_GROUP_CHAT_ID";
-        public TelegramBotClient BotUser = new TelegramBotClient("YOUR_TELEGRAM_BOT_TOKEN");
+        public TelegramBotClient BotUser = new TelegramBotClient("0:YOUR_TELEGRAM_BOT_TOKEN");
 
         public static FormSignalList pMain = null;
 
@@ -181,7 +181,7 @@ namespace DrareMex
                 try
                 {
                     // Messages go to the group chat id; strChatID is not used here.
-                    await BotUser.SendTextMessageAsync(strChatID_Group, strMessage);
+                    await BotUser.SendMessage(strChatID_Group, strMessage);
                 }
                 catch (Exception ep)
                 {

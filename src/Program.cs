@@ -715,4 +715,71 @@ namespace DrareMex
     public class _EnumDefine
     {
     }
+
+    /// <summary>
+    /// Copy, number-format and time helpers shared by every form.
+    /// </summary>
+    public static class _Object
+    {
+        /// <summary>
+        /// Deep copy through binary serialization: the copy shares no object with the source, so
+        /// callers may change it freely. T must be [Serializable].
+        /// </summary>
+        public static List<T> ListDeepCopy<T>(List<T> listSource)
+        {
+            using (var ms = new System.IO.MemoryStream())
+            {
+                var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                formatter.Serialize(ms, listSource);
+                ms.Position = 0;
+                return (List<T>)formatter.Deserialize(ms);
+            }
+        }
+
+        // 천 단위 콤마와 소수점 nDigits 자리. 예: (67123.5, 2) -> "67,123.50"
+        public static string doubleToDot(double fValue, int nDigits)
+        {
+            return fValue.ToString("N" + nDigits);
+        }
+
+        // 체결 금액(USDT): 1,234,567 -> "1.23M", 12,345 -> "12.35K"
+        public static string MarketTradeVolumeToString(double fVolume)
+        {
+            if (fVolume >= 1000000000) return (fVolume / 1000000000).ToString("0.00") + "B";
+            if (fVolume >= 1000000) return (fVolume / 1000000).ToString("0.00") + "M";
+            if (fVolume >= 1000) return (fVolume / 1000).ToString("0.00") + "K";
+            return fVolume.ToString("0.00");
+        }
+
+        // 호가 누적 수량(코인): 12,345.6 -> "12.35K", 0.5 -> "0.500"
+        public static string OrderBookVolumeToString(double fVolume)
+        {
+            if (fVolume >= 1000000) return (fVolume / 1000000).ToString("0.00") + "M";
+            if (fVolume >= 1000) return (fVolume / 1000).ToString("0.00") + "K";
+            return fVolume.ToString("0.000");
+        }
+
+        // Bitget 의 밀리초 타임스탬프를 로컬 시간으로
+        public static DateTime UnixTimeStampToDateTime(long nUnixTimeStampMs)
+        {
+            return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(nUnixTimeStampMs).ToLocalTime();
+        }
+
+        public static string VolumeToKRW(double fVol)
+        {
+            return FormSignalList.VolumeToKRW(fVol);
+        }
+    }
+
+    /// <summary>
+    /// Colours a popup form dark (true) or with the system colours (false).
+    /// </summary>
+    public static class _UITheme
+    {
+        public static void SetTheme(Form form, bool bDark)
+        {
+            form.BackColor = bDark ? Color.FromArgb(30, 30, 30) : SystemColors.Control;
+            form.ForeColor = bDark ? Color.White : SystemColors.ControlText;
+        }
+    }
 }

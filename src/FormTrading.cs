@@ -1,0 +1,46 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DrareMex
+{
+    /// <summary>
+    /// 미니 차트 5개와 미니 차트 메뉴를 담는 패널.
+    /// </summary>
+    public class FormTrading : Form
+    {
+        public static FormTrading pMain = null;
+
+        public FormMiniChart[] cFormMiniChart = new FormMiniChart[5];
+        public FormMiniChartMenu cFormMiniChartMenu;
+
+        private static readonly string[] strDefaultSymbol = { "BTCUSDT", "ETHUSDT", "SOLUSDT", "XRPUSDT", "DOGEUSDT" };
+
+        public FormTrading()
+        {
+            pMain = this;
+
+            FormBorderStyle = FormBorderStyle.None;
+            BackColor = Color.Black;
+            ClientSize = new Size(1000, 237);
+
+            for (int i = 0; i < 5; i++)
+            {
+                cFormMiniChart[i] = new FormMiniChart();
+                cFormMiniChart[i].strSymbolBuffer = strDefaultSymbol[i];
+                AddPanel(cFormMiniChart[i], 2 + i * 179, 0);
+            }
+
+            cFormMiniChartMenu = new FormMiniChartMenu();
+            AddPanel(cFormMiniChartMenu, 2 + 5 * 179, 0);
+        }
+
+        private void AddPanel(Form cForm, int nX, int nY)
+        {
+            cForm.TopLevel = false;
+            cForm.FormBorderStyle = FormBorderStyle.None;
+            cForm.Location = new Point(nX, nY);
+            Controls.Add(cForm);
+            cForm.Show();
+        }
+    }
+}
