@@ -85,7 +85,7 @@ namespace DrareMex
         public NaverUSDInfoHttpClient()
         {
             _httpClient = new System.Net.Http.HttpClient();
-            _httpClient.BaseAddress = new Uri(BASE_URL);
+            _httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("DRAREMEX_NAVER_URL") ?? BASE_URL);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace DrareMex
         public UpbitSymbolListHttpClient()
         {
             _httpClient = new System.Net.Http.HttpClient();
-            _httpClient.BaseAddress = new Uri(BASE_URL);
+            _httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("DRAREMEX_UPBIT_URL") ?? BASE_URL);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace DrareMex
         public BitgetFuturesSymbolTickerHttpClient()
         {
             _httpClient = new System.Net.Http.HttpClient();
-            _httpClient.BaseAddress = new Uri(BASE_URL);
+            _httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("DRAREMEX_BITGET_URL") ?? BASE_URL);
         }
 
         public async Task<string> GetFuturesAllTickersAsync()
@@ -149,7 +149,7 @@ namespace DrareMex
         public BitgetFuturesCandleHttpClient()
         {
             _httpClient = new System.Net.Http.HttpClient();
-            _httpClient.BaseAddress = new Uri(BASE_URL);
+            _httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("DRAREMEX_BITGET_URL") ?? BASE_URL);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace DrareMex
         public BitgetFuturesMergeMarketDepthHttpClient()
         {
             _httpClient = new System.Net.Http.HttpClient();
-            _httpClient.BaseAddress = new Uri(BASE_URL);
+            _httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("DRAREMEX_BITGET_URL") ?? BASE_URL);
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace DrareMex
         public BitgetFuturesMarketTradesHttpClient()
         {
             _httpClient = new System.Net.Http.HttpClient();
-            _httpClient.BaseAddress = new Uri(BASE_URL);
+            _httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("DRAREMEX_BITGET_URL") ?? BASE_URL);
         }
 
         /// <summary>

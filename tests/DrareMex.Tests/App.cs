@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("DrareMex.Tests.ByNameOrderer", "DrareMex.Tests")]
+[assembly: TestCaseOrderer("DrareMex.Tests.ByNameOrderer", "DrareMex.Tests")]
+
+namespace DrareMex.Tests
+{
+    /// <summary>
+    /// The tests share one program, as a user has one: collections run by name ("1 ...", "2 ..."),
+    /// and the tests of a class by method name.
+    /// </summary>
+    public class ByNameOrderer : ITestCollectionOrderer, ITestCaseOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+            => collections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+
+        public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> cases) where T : ITestCase
+            => cases.OrderBy(c => c.TestMethod.Method.Name, StringComparer.Ordinal);
+    }
+
+    /// <summary>
+    /// The program as Program.Main starts it: a UI thread with a message loop, the market stand-in
+    /// on a free port with the three service settings pointing at it, and FormMain shown.
+    /// </summary>
+    public static class App
+    {
+        static Thread uiThread;
+        static Control invoker;
+        static Process stub;
+        static bool bLicensedStarted;
+        public static FormMain Main;
+
+        public static void Ui(Action action) { Start(); invoker.Invoke(action); }
+        public static T Ui<T>(Func<T> func) { Start(); return (T)invoker.Invoke(func); }
+
+        /// <summary>Polls a condition on the UI thread until it holds, or fails the test.</summary>
+        public static void WaitFor(Func<bool> condition, string what, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Ui(condition))
+            {
+                if (DateTime.Now > end) throw new XunitException("timed out waiting for " + what);
+                Thread.Sleep(200);
+            }
+        }
+
+        static void Start()
+        {
+            if (uiThread != null) return;
+
+            int port = FreePort();
+            stub = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MarketStub.exe") + "\" " + port) { UseShellExecute = false });
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { stub.Kill(); } catch { } };
+            string url = "http://127.0.0.1:" + port;
+            for (int i = 0; i < 100 && !Listening(port); i++) Thread.Sleep(100);
+            Environment.SetEnvironmentVariable("DRAREMEX_BITGET_URL", url);
+            Environment.SetEnvironmentVariable("DRAREMEX_UPBIT_URL", url);
+            Environment.SetEnvironmentVariable("DRAREMEX_NAVER_URL", url);
+
+            var ready = new ManualResetEvent(false);
+            uiThread = new Thread(() =>
+            {
+                invoker = new Control();
+                invoker.CreateControl();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
+            ready.WaitOne();
+
+            Ui(() => { Main = new FormMain(); Main.Show(); });
+        }
+
+        /// <summary>
+        /// What FormMain starts when its licence check passes, begun behind that check: the test
+        /// sets bIsLicense on the FormMain it created, once.
+        /// </summary>
+        public static void Licensed()
+        {
+            Start();
+            Ui(() =>
+            {
+                if (bLicensedStarted) return;
+                bLicensedStarted = true;
+                Main.bIsLicense = true;
+                Main.StartTask();
+            });
+        }
+
+        /// <summary>A field of a form, public or not, read on the UI thread.</summary>
+        public static T Get<T>(object target, string name)
+        {
+            FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            return Ui(() => (T)field.GetValue(target));
+        }
+
+        /// <summary>Calls an event handler or other method of a form on the UI thread.</summary>
+        public static object Call(object target, string name, params object[] args)
+        {
+            MethodInfo method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            return Ui(() => method.Invoke(target, args));
+        }
+
+        static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static bool Listening(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; }
+            catch { return false; }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DrareMex.Tests
+{
+    [Collection("1 Start")]
+    public class StartTests
+    {
+        [Fact]
+        public void A_MainWindowEmbedsPanelsAndPastExpiryShowsPopupAndStartsNoLoop()
+        {
+            FormMain main = App.Ui(() => App.Main);
+            Form[] panels = { FormSymbolList.pMain, FormChartMain.pMain, FormSignalList.pMain, FormOrderBook.pMain, FormMarketTrade.pMain, FormTopCrypto.pMain, FormNewlyList.pMain, FormTrading.pMain };
+            Assert.All(panels, p => Assert.Same(main, App.Ui(() => p.Parent)));
+            Assert.Contains(Account.Version, App.Ui(() => main.Text));
+
+            App.WaitFor(() => Application.OpenForms.OfType<PopupQuestionNewAccount>().Any(f => f.Visible), "the registration popup");
+            Thread.Sleep(1500);
+            Assert.False(App.Ui(() => main.bIsLicense));
+            Assert.False(App.Ui(() => FormChartMain.pMain.bTaskReciveCandleDataRunning));
+            Assert.Equal(0, App.Ui(() => FormSymbolList.nAllSymbolListCnt));
+            Assert.False(App.Ui(() => FormMain.pMain.bIsUSDInfoRecv));
+        }
+
+        [Fact]
+        public void B_SignUpShowsSerialInRegistrationForm()
+        {
+            PopupQuestionNewAccount popup = App.Ui(() => Application.OpenForms.OfType<PopupQuestionNewAccount>().First());
+            Button btnNewAccountPage = App.Get<Button>(popup, "btnNewAccountPage");
+            App.Ui(() => btnNewAccountPage.PerformClick());
+
+            App.WaitFor(() => FormRegNewAccount.pMain != null && FormRegNewAccount.pMain.Visible, "the sign-up form");
+            Assert.Equal(PcHardwareInfo.GetUniquePcId(), App.Ui(() => FormRegNewAccount.pMain.tbKeygen.Text));
+            Assert.True(App.Ui(() => FormRegNewAccount.pMain.tbKeygen.ReadOnly));
+            // The browser engine cannot load here: the form says so and stays up.
+            App.WaitFor(() => FormRegNewAccount.pMain.lbWebViewStatus.Text != "", "the web view status");
+            Assert.True(App.Ui(() => FormRegNewAccount.pMain.Visible));
+            App.Ui(() => FormRegNewAccount.pMain.Hide());
+        }
+    }
+}
