@@ -12,7 +12,7 @@ namespace DrareMex
     {
         public static FormMain pMain = null;
 
-        public IniFile ini = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DrareMex.ini"));
+        public IniFile ini = new IniFile(Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "DrareMex.ini"));
 
         public PopupMainChartTool cPopupMainChartTool;
         public PopupMainChartSubGraphMenu cPopupMainChartSubGraphMenu;

@@ -80,7 +80,9 @@ namespace MarketStub
                 var s = new SimSymbol { Name = Names[i] + "USDT", Mu = Math.Log(Prices[i]), Rng = new Random(1000 + i) };
                 s.SigmaMin = 0.0008 + 0.0004 * (i % 5);
                 s.Kappa = 0.0005 / 60;
-                s.BaseVolume = 2000000.0 / Prices[i] * (1.0 + (Names.Length - i) / 5.0) / 1440;
+                // 24h turnover from about 500M USDT down to under 1M, so the tail falls below the
+                // signal list's 30억 KRW cut.
+                s.BaseVolume = 500000000.0 * Math.Exp(-i / 4.0) / Prices[i] / 1440;
                 s.Digits = Math.Max(0, 5 - (int)Math.Floor(Math.Log10(Prices[i])));
                 double price = Prices[i] * Math.Exp(0.2 * Gauss(s.Rng));
                 for (long t = hourStart; t < minuteStart; t += HourMs)

@@ -62,7 +62,7 @@ namespace DrareMex.Tests
             if (uiThread != null) return;
 
             int port = FreePort();
-            stub = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MarketStub.exe") + "\" " + port) { UseShellExecute = false });
+            stub = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "MarketStub.exe") + "\" " + port) { UseShellExecute = false });
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { stub.Kill(); } catch { } };
             string url = "http://127.0.0.1:" + port;
             for (int i = 0; i < 100 && !Listening(port); i++) Thread.Sleep(100);
