@@ -115,6 +115,19 @@ namespace DrareMex.Tests
             return Ui(() => method.Invoke(target, args));
         }
 
+        /// <summary>How many pixels of a bitmap have exactly this colour.</summary>
+        public static int CountColor(System.Drawing.Bitmap bitmap, System.Drawing.Color color)
+        {
+            return Ui(() =>
+            {
+                int nCount = 0;
+                for (int y = 0; y < bitmap.Height; y += 1)
+                    for (int x = 0; x < bitmap.Width; x += 1)
+                        if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb()) nCount++;
+                return nCount;
+            });
+        }
+
         static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);

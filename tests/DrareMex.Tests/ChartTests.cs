@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DrareMex.Tests
+{
+    /// <summary>
+    /// The main chart, the signal list and the mini charts on stand-in candles, behind the
+    /// licence check.
+    /// </summary>
+    [Collection("3 Charts")]
+    public class ChartTests
+    {
+        static FormChartMain Chart => FormChartMain.pMain;
+
+        public ChartTests()
+        {
+            App.Licensed();
+            App.WaitFor(() => Chart.candleList.Count > 500, "main chart candles");
+        }
+
+        static bool IsHeikinAshi(List<CandleData> c) =>
+            Enumerable.Range(1, c.Count - 2).All(i => Math.Abs(c[i].Open - (c[i - 1].Open + c[i - 1].Close) / 2) < 1e-9 * Math.Abs(c[i].Open) + 1e-12);
+
+        [Fact]
+        public void MainChartDrawsCandlesSwitchesTimeframeAndHeikinAshi()
+        {
+            Assert.Equal("BTCUSDT", App.Ui(() => Chart.candleList[0].Symbol));
+            Assert.True(App.CountColor(Chart.cCandleChartBitmap, _Color.CandleColorUp) > 0);
+            Assert.True(App.CountColor(Chart.cCandleChartBitmap, _Color.CandleColorDown) > 0);
+
+            App.Ui(() => Chart.btnChartTime1Hour.PerformClick());
+            App.WaitFor(() => Chart.candleList[0].CandleType == ChartType.Hour1, "hour candles");
+            Assert.Equal(TimeSpan.FromHours(1), App.Ui(() => Chart.candleList[1].Time - Chart.candleList[0].Time));
+
+            App.Ui(() => Chart.radHeikinAshiMode.PerformClick());
+            App.WaitFor(() => FormChartMain.nChartMode == 1 && IsHeikinAshi(Chart.candleList), "Heikin-Ashi candles");
+            App.Ui(() => Chart.radCandleMode.PerformClick());
+            App.WaitFor(() => !IsHeikinAshi(Chart.candleList), "plain candles");
+            App.Ui(() => Chart.btnChartTime15Min.PerformClick());
+            App.WaitFor(() => Chart.candleList[0].CandleType == ChartType.Min15, "15-minute candles");
+        }
+
+        [Fact]
+        public void SignalListScansEveryTimeframeAndRowClickLoadsChart()
+        {
+            FormSignalList s = FormSignalList.pMain;
+            ListView[] lists = { s.listViewSignal5M, s.listViewSignal15M, s.listViewSignal30M, s.listViewSignal60M,
+                                 s.listViewSignal5M_Heikin, s.listViewSignal15M_Heikin, s.listViewSignal30M_Heikin, s.listViewSignal60M_Heikin };
+            App.WaitFor(() => lists.All(l => l.Items.Count > 0), "signals in every list", 300);
+            Assert.True(App.Ui(() => s.listViewSignalAll.Items.Count >= lists.Take(4).Sum(l => l.Items.Count)));
+
+            string symbol = App.Ui(() => { s.listViewSignal30M.Items[0].Selected = true; return s.listViewSignal30M.Items[0].SubItems[0].Text; });
+            App.Call(s, "listViewSignal30M_Click", null, EventArgs.Empty);
+            Assert.Equal(symbol, App.Ui(() => Chart.strSymbolBuffer));
+            Assert.Equal(ChartType.Min30, App.Ui(() => Chart.eChartTypeBuffer));
+            App.WaitFor(() => Chart.candleList[0].Symbol == symbol && Chart.candleList[0].CandleType == ChartType.Min30, "the signal's chart");
+
+            App.Ui(() => { Chart.strSymbolBuffer = "BTCUSDT"; Chart.btnChartTime15Min.PerformClick(); });
+        }
+
+        [Fact]
+        public void MiniChartsDrawTheirSymbolsInBothStylesAndReset()
+        {
+            FormMiniChart[] minis = FormTrading.pMain.cFormMiniChart;
+            string[] symbols = { "BTCUSDT", "ETHUSDT", "SOLUSDT", "XRPUSDT", "DOGEUSDT" };
+            App.WaitFor(() => minis.All(m => m.candleList.Count > 0), "five mini charts");
+            Assert.Equal(symbols, App.Ui(() => minis.Select(m => m.candleList[0].Symbol).ToArray()));
+            Assert.All(minis, m => Assert.Equal(ChartType.Min15, App.Ui(() => m.candleList[0].CandleType)));
+            Assert.True(App.CountColor(minis[0].cMiniChartBitmap, _Color.CandleColorUp) + App.CountColor(minis[0].cMiniChartBitmap, _Color.CandleColorDown) > 0);
+
+            App.Ui(() => FormMiniChartMenu.pMain.radHeikinAshiMode.PerformClick());
+            App.WaitFor(() => minis.All(m => IsHeikinAshi(m.candleList)), "Heikin-Ashi mini charts");
+            App.Ui(() => FormMiniChartMenu.pMain.radCandleMode.PerformClick());
+            App.WaitFor(() => minis.All(m => !IsHeikinAshi(m.candleList)), "candle mini charts");
+
+            App.Ui(() => minis[0].strSymbolBuffer = "ADAUSDT");
+            App.WaitFor(() => minis[0].candleList[0].Symbol == "ADAUSDT", "the changed symbol");
+            App.Ui(() => FormMiniChartMenu.pMain.btnSymbolReset.PerformClick());
+            App.WaitFor(() => minis.Select(m => m.candleList[0].Symbol).SequenceEqual(symbols), "the default symbols");
+        }
+    }
+}
