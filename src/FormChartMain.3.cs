@@ -202,8 +202,9 @@ namespace DrareMex
                         }
 
                         // The AI panel needs both the toggle and a positive nGrade. AiMetaLine is
-                        // indexed with the same i as candleList, so it must be at least as long.
-                        if (bDrawMetaInfoWindow == true && nGrade > 0)
+                        // indexed with the same i as candleList, so a meta line calculated on
+                        // another candle list skips the panel.
+                        if (bDrawMetaInfoWindow == true && nGrade > 0 && AiMetaLine.Count == candleList.Count)
                         {
                             // The panel goes on the half of the chart away from the cursor. At x
                             // 700 it is used when the cursor is on the left half, and at x 0 when
@@ -363,7 +364,7 @@ namespace DrareMex
                 }
 
                 // With no cursor to avoid, the panel stays at the left.
-                if (bDrawMetaInfoWindow == true && nGrade > 0)
+                if (bDrawMetaInfoWindow == true && nGrade > 0 && AiMetaLine.Count == candleList.Count)
                 {
                     g.FillRectangle(_Brush.AlphaMetaInfoBack, 0, 62, 170, 210);
                     //MetaLine Info Display	

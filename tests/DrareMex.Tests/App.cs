@@ -52,14 +52,31 @@ namespace DrareMex.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!Ui(condition))
             {
-                if (DateTime.Now > end) throw new XunitException("timed out waiting for " + what);
+                if (DateTime.Now > end) throw new XunitException("timed out waiting for " + what + "; logged: " + string.Join(" | ", ErrorsSince(0).Distinct().Take(5)));
                 Thread.Sleep(200);
             }
+        }
+
+        /// <summary>What the program wrote to the console: its loops log each caught exception there.</summary>
+        class ConsoleLog : StringWriter
+        {
+            public readonly List<string> Lines = new List<string>();
+            public override void WriteLine(string value) { lock (Lines) Lines.Add(value); }
+        }
+        static readonly ConsoleLog log = new ConsoleLog();
+
+        public static int LogMark() { lock (log.Lines) return log.Lines.Count; }
+
+        /// <summary>The exceptions the program's loops caught and logged since the mark.</summary>
+        public static List<string> ErrorsSince(int mark)
+        {
+            lock (log.Lines) return log.Lines.Skip(mark).Where(l => l != null && l.StartsWith("Error in")).ToList();
         }
 
         static void Start()
         {
             if (uiThread != null) return;
+            Console.SetOut(log);
 
             int port = FreePort();
             stub = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "MarketStub.exe") + "\" " + port) { UseShellExecute = false });
@@ -115,15 +132,18 @@ namespace DrareMex.Tests
             return Ui(() => method.Invoke(target, args));
         }
 
-        /// <summary>How many pixels of a bitmap have exactly this colour.</summary>
-        public static int CountColor(System.Drawing.Bitmap bitmap, System.Drawing.Color color)
+        /// <summary>How many pixels of a bitmap have this colour, each channel within the tolerance.</summary>
+        public static int CountColor(System.Drawing.Bitmap bitmap, System.Drawing.Color color, int tolerance = 0)
         {
             return Ui(() =>
             {
                 int nCount = 0;
                 for (int y = 0; y < bitmap.Height; y += 1)
                     for (int x = 0; x < bitmap.Width; x += 1)
-                        if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb()) nCount++;
+                    {
+                        System.Drawing.Color p = bitmap.GetPixel(x, y);
+                        if (Math.Abs(p.R - color.R) <= tolerance && Math.Abs(p.G - color.G) <= tolerance && Math.Abs(p.B - color.B) <= tolerance) nCount++;
+                    }
                 return nCount;
             });
         }

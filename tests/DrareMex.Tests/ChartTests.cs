@@ -49,14 +49,35 @@ namespace DrareMex.Tests
             FormSignalList s = FormSignalList.pMain;
             ListView[] lists = { s.listViewSignal5M, s.listViewSignal15M, s.listViewSignal30M, s.listViewSignal60M,
                                  s.listViewSignal5M_Heikin, s.listViewSignal15M_Heikin, s.listViewSignal30M_Heikin, s.listViewSignal60M_Heikin };
-            App.WaitFor(() => lists.All(l => l.Items.Count > 0), "signals in every list", 300);
-            Assert.True(App.Ui(() => s.listViewSignalAll.Items.Count >= lists.Take(4).Sum(l => l.Items.Count)));
+            // A pass scans one timeframe for every symbol over the volume cut: 5, 15, 30, 60, 5, ...
+            var scanned = new HashSet<string>();
+            App.WaitFor(() =>
+            {
+                scanned.Add(s.lbScanningType.Text);
+                return scanned.Count >= 4 && lists.Take(4).Any(l => l.Items.Count > 0) && lists.Skip(4).Any(l => l.Items.Count > 0);
+            }, "signals of every timeframe's scan", 300);
+            string[] frames = { "5M", "15M", "30M", "60M" };
+            for (int k = 0; k < 8; k++)
+            {
+                foreach (string[] row in App.Ui(() => lists[k].Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToArray()).ToList()))
+                {
+                    Assert.Equal(frames[k % 4], row[4]);
+                    Assert.Equal(k < 4 ? "캔들" : "하이킨", row[6]);
+                    Assert.Contains(row[0], App.Ui(() => FormSymbolList.TickerInfoSymbolNameOriginal.ToList()));
+                }
+            }
+            // "All" holds every candle signal, newest first.
+            Assert.Equal(App.Ui(() => lists.Take(4).Sum(l => l.Items.Count)), App.Ui(() => s.listViewSignalAll.Items.Count));
+            ListView withRows = App.Ui(() => lists.Take(4).First(l => l.Items.Count > 0));
 
-            string symbol = App.Ui(() => { s.listViewSignal30M.Items[0].Selected = true; return s.listViewSignal30M.Items[0].SubItems[0].Text; });
-            App.Call(s, "listViewSignal30M_Click", null, EventArgs.Empty);
+            // A click on a row loads that symbol and timeframe in the chart.
+            ChartType[] types = { ChartType.Min5, ChartType.Min15, ChartType.Min30, ChartType.Hour1 };
+            int n = Array.IndexOf(lists, withRows);
+            string symbol = App.Ui(() => { withRows.Items[0].Selected = true; return withRows.Items[0].SubItems[0].Text; });
+            App.Call(s, withRows.Name + "_Click", null, EventArgs.Empty);
             Assert.Equal(symbol, App.Ui(() => Chart.strSymbolBuffer));
-            Assert.Equal(ChartType.Min30, App.Ui(() => Chart.eChartTypeBuffer));
-            App.WaitFor(() => Chart.candleList[0].Symbol == symbol && Chart.candleList[0].CandleType == ChartType.Min30, "the signal's chart");
+            Assert.Equal(types[n], App.Ui(() => Chart.eChartTypeBuffer));
+            App.WaitFor(() => Chart.candleList[0].Symbol == symbol && Chart.candleList[0].CandleType == types[n], "the signal's chart");
 
             App.Ui(() => { Chart.strSymbolBuffer = "BTCUSDT"; Chart.btnChartTime15Min.PerformClick(); });
         }
