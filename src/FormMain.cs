@@ -54,21 +54,21 @@ namespace DrareMex
 
             // 왼쪽: 심볼 리스트 / 시그널 리스트, 가운데: 메인 차트 / 미니 차트, 오른쪽: 호가 / 체결, 상승·하락 / 신규 상장
             cFormSymbolList = new FormSymbolList();
-            AddPanel(cFormSymbolList, 0, 0);
+            AddPanel(this, cFormSymbolList, 0, 0);
             cFormSignalList = new FormSignalList();
-            AddPanel(cFormSignalList, 0, 489);
+            AddPanel(this, cFormSignalList, 0, 489);
             cFormChartMain = new FormChartMain();
-            AddPanel(cFormChartMain, 481, 0);
+            AddPanel(this, cFormChartMain, 481, 0);
             cFormTrading = new FormTrading();
-            AddPanel(cFormTrading, 481, 620);
+            AddPanel(this, cFormTrading, 481, 620);
             cFormOrderBook = new FormOrderBook();
-            AddPanel(cFormOrderBook, 1481, 0);
+            AddPanel(this, cFormOrderBook, 1481, 0);
             cFormMarketTrade = new FormMarketTrade();
-            AddPanel(cFormMarketTrade, 1481, 479);
+            AddPanel(this, cFormMarketTrade, 1481, 479);
             cFormTopCrypto = new FormTopCrypto();
-            AddPanel(cFormTopCrypto, 1692, 0);
+            AddPanel(this, cFormTopCrypto, 1692, 0);
             cFormNewlyList = new FormNewlyList();
-            AddPanel(cFormNewlyList, 1692, 432);
+            AddPanel(this, cFormNewlyList, 1692, 432);
 
             // 차트 버튼들이 PopupXXX.pMain.Created 를 먼저 확인하므로 시작 시 만들어 둔다
             cPopupMainChartTool = new PopupMainChartTool();
@@ -79,12 +79,15 @@ namespace DrareMex
             Load += FormMain_Load;
         }
 
-        private void AddPanel(Form cForm, int nX, int nY)
+        /// <summary>
+        /// 폼을 테두리 없는 패널로 부모 안에 넣어 보여준다 (FormTrading 의 미니 차트도 사용).
+        /// </summary>
+        public static void AddPanel(Control cParent, Form cForm, int nX, int nY)
         {
             cForm.TopLevel = false;
             cForm.FormBorderStyle = FormBorderStyle.None;
             cForm.Location = new Point(nX, nY);
-            Controls.Add(cForm);
+            cParent.Controls.Add(cForm);
             cForm.Show();
         }
 

@@ -27,20 +27,11 @@ namespace DrareMex
             {
                 cFormMiniChart[i] = new FormMiniChart();
                 cFormMiniChart[i].strSymbolBuffer = strDefaultSymbol[i];
-                AddPanel(cFormMiniChart[i], 2 + i * 179, 0);
+                FormMain.AddPanel(this, cFormMiniChart[i], 2 + i * 179, 0);
             }
 
             cFormMiniChartMenu = new FormMiniChartMenu();
-            AddPanel(cFormMiniChartMenu, 2 + 5 * 179, 0);
-        }
-
-        private void AddPanel(Form cForm, int nX, int nY)
-        {
-            cForm.TopLevel = false;
-            cForm.FormBorderStyle = FormBorderStyle.None;
-            cForm.Location = new Point(nX, nY);
-            Controls.Add(cForm);
-            cForm.Show();
+            FormMain.AddPanel(this, cFormMiniChartMenu, 2 + 5 * 179, 0);
         }
     }
 }

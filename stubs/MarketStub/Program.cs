@@ -29,6 +29,7 @@ namespace MarketStub
     {
         public string Name;
         public double Mu, SigmaMin, Kappa, BaseVolume;
+        public long LastTickMs;
         public int Digits;
         public List<Bar> Hours = new List<Bar>();
         public List<Bar> Minutes = new List<Bar>();
@@ -77,7 +78,7 @@ namespace MarketStub
             long hourStart = minuteStart - 2L * 365 * 24 * HourMs;
             for (int i = 0; i < Names.Length; i++)
             {
-                var s = new SimSymbol { Name = Names[i] + "USDT", Mu = Math.Log(Prices[i]), Rng = new Random(1000 + i) };
+                var s = new SimSymbol { Name = Names[i] + "USDT", Mu = Math.Log(Prices[i]), Rng = new Random(1000 + i), LastTickMs = nowMs };
                 s.SigmaMin = 0.0008 + 0.0004 * (i % 5);
                 s.Kappa = 0.0005 / 60;
                 // 24h turnover from about 500M USDT down to under 1M, so the tail falls below the
@@ -111,14 +112,18 @@ namespace MarketStub
             Bar last = s.Minutes[s.Minutes.Count - 1];
             while (last.T < curMinute)
             {
-                last = NextBar(s, last.T + MinuteMs, last.C, s.SigmaMin * 0.3, s.Kappa, s.BaseVolume * 0.3);
+                last = NextBar(s, last.T + MinuteMs, last.C, 0, s.Kappa, 0);
                 s.Minutes.Add(last);
             }
-            double tick = s.SigmaMin * 0.15 * Gauss(s.Rng);
+            // The tick scales with the time since the last one, so the walk keeps its per-minute
+            // volatility however often it is asked.
+            double dtMin = Math.Max(0, nowMs - s.LastTickMs) / (double)MinuteMs;
+            s.LastTickMs = nowMs;
+            double tick = s.SigmaMin * Math.Sqrt(dtMin) * Gauss(s.Rng);
             last.C *= Math.Exp(tick);
             last.H = Math.Max(last.H, last.C);
             last.L = Math.Min(last.L, last.C);
-            double size = s.BaseVolume * 0.02 * Math.Exp(0.7 * Gauss(s.Rng));
+            double size = s.BaseVolume * Math.Max(0.002, dtMin) * Math.Exp(0.7 * Gauss(s.Rng));
             last.V += size;
             s.Minutes[s.Minutes.Count - 1] = last;
 

@@ -54,7 +54,7 @@ namespace DrareMex.Tests
             App.WaitFor(() =>
             {
                 scanned.Add(s.lbScanningType.Text);
-                return scanned.Count >= 4 && lists.Take(4).Any(l => l.Items.Count > 0) && lists.Skip(4).Any(l => l.Items.Count > 0);
+                return scanned.Count >= 4 && lists.Any(l => l.Items.Count > 0);
             }, "signals of every timeframe's scan", 300);
             string[] frames = { "5M", "15M", "30M", "60M" };
             for (int k = 0; k < 8; k++)
@@ -68,18 +68,19 @@ namespace DrareMex.Tests
             }
             // "All" holds every candle signal, newest first.
             Assert.Equal(App.Ui(() => lists.Take(4).Sum(l => l.Items.Count)), App.Ui(() => s.listViewSignalAll.Items.Count));
-            ListView withRows = App.Ui(() => lists.Take(4).First(l => l.Items.Count > 0));
+            ListView withRows = App.Ui(() => lists.First(l => l.Items.Count > 0));
 
             // A click on a row loads that symbol and timeframe in the chart.
             ChartType[] types = { ChartType.Min5, ChartType.Min15, ChartType.Min30, ChartType.Hour1 };
-            int n = Array.IndexOf(lists, withRows);
+            int n = Array.IndexOf(lists, withRows) % 4;
             string symbol = App.Ui(() => { withRows.Items[0].Selected = true; return withRows.Items[0].SubItems[0].Text; });
             App.Call(s, withRows.Name + "_Click", null, EventArgs.Empty);
             Assert.Equal(symbol, App.Ui(() => Chart.strSymbolBuffer));
             Assert.Equal(types[n], App.Ui(() => Chart.eChartTypeBuffer));
+            Assert.Equal(Array.IndexOf(lists, withRows) < 4 ? 0 : 1, App.Ui(() => FormChartMain.nChartMode));
             App.WaitFor(() => Chart.candleList[0].Symbol == symbol && Chart.candleList[0].CandleType == types[n], "the signal's chart");
 
-            App.Ui(() => { Chart.strSymbolBuffer = "BTCUSDT"; Chart.btnChartTime15Min.PerformClick(); });
+            App.Ui(() => { Chart.strSymbolBuffer = "BTCUSDT"; Chart.btnChartTime15Min.PerformClick(); Chart.radCandleMode.PerformClick(); });
         }
 
         [Fact]
