@@ -26,15 +26,6 @@ namespace DrareMex
         // 모든 폴링 루프가 이 값이 true 인 동안만 돈다
         public bool bIsLicense = false;
 
-        public FormSymbolList cFormSymbolList;
-        public FormChartMain cFormChartMain;
-        public FormSignalList cFormSignalList;
-        public FormOrderBook cFormOrderBook;
-        public FormMarketTrade cFormMarketTrade;
-        public FormTopCrypto cFormTopCrypto;
-        public FormNewlyList cFormNewlyList;
-        public FormTrading cFormTrading;
-
         public FormMain()
         {
             pMain = this;
@@ -53,22 +44,14 @@ namespace DrareMex
             ClientSize = new Size(1887, 857);
 
             // 왼쪽: 심볼 리스트 / 시그널 리스트, 가운데: 메인 차트 / 미니 차트, 오른쪽: 호가 / 체결, 상승·하락 / 신규 상장
-            cFormSymbolList = new FormSymbolList();
-            AddPanel(this, cFormSymbolList, 0, 0);
-            cFormSignalList = new FormSignalList();
-            AddPanel(this, cFormSignalList, 0, 489);
-            cFormChartMain = new FormChartMain();
-            AddPanel(this, cFormChartMain, 481, 0);
-            cFormTrading = new FormTrading();
-            AddPanel(this, cFormTrading, 481, 620);
-            cFormOrderBook = new FormOrderBook();
-            AddPanel(this, cFormOrderBook, 1481, 0);
-            cFormMarketTrade = new FormMarketTrade();
-            AddPanel(this, cFormMarketTrade, 1481, 479);
-            cFormTopCrypto = new FormTopCrypto();
-            AddPanel(this, cFormTopCrypto, 1692, 0);
-            cFormNewlyList = new FormNewlyList();
-            AddPanel(this, cFormNewlyList, 1692, 432);
+            AddPanel(this, new FormSymbolList(), 0, 0);
+            AddPanel(this, new FormSignalList(), 0, 489);
+            AddPanel(this, new FormChartMain(), 481, 0);
+            AddPanel(this, new FormTrading(), 481, 620);
+            AddPanel(this, new FormOrderBook(), 1481, 0);
+            AddPanel(this, new FormMarketTrade(), 1481, 479);
+            AddPanel(this, new FormTopCrypto(), 1692, 0);
+            AddPanel(this, new FormNewlyList(), 1692, 432);
 
             // 차트 버튼들이 PopupXXX.pMain.Created 를 먼저 확인하므로 시작 시 만들어 둔다
             cPopupMainChartTool = new PopupMainChartTool();
@@ -131,8 +114,8 @@ namespace DrareMex
         /// </summary>
         public void StartTask()
         {
-            cFormSymbolList.StartTaskUSDInfo();
-            cFormSymbolList.StartTaskUpbitSymbolList();
+            FormSymbolList.pMain.StartTaskUSDInfo();
+            FormSymbolList.pMain.StartTaskUpbitSymbolList();
         }
 
         /// <summary>
