@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 
 namespace DrareMex
@@ -39,6 +40,8 @@ namespace DrareMex
         {
             try
             {
+                // 엔진(WebView2Loader.dll, 런타임)이 없으면 여기서 예외: 컨트롤을 붙이기 전에 확인한다.
+                CoreWebView2Environment.GetAvailableBrowserVersionString();
                 if (webView == null)
                 {
                     webView = new WebView2 { Location = new Point(0, 64), Size = new Size(1000, 696) };

@@ -43,8 +43,17 @@ namespace DrareMex.Tests
         static bool bLicensedStarted;
         public static FormMain Main;
 
-        public static void Ui(Action action) { Start(); invoker.Invoke(action); }
-        public static T Ui<T>(Func<T> func) { Start(); return (T)invoker.Invoke(func); }
+        public static void Ui(Action action) => Ui<object>(() => { action(); return null; });
+
+        /// <summary>Runs on the UI thread; fails instead of waiting forever when its message loop has ended.</summary>
+        public static T Ui<T>(Func<T> func)
+        {
+            Start();
+            if (!invoker.InvokeRequired) return func();
+            IAsyncResult call = invoker.BeginInvoke(func);
+            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60))) throw new XunitException("the program's UI thread no longer answers");
+            return (T)invoker.EndInvoke(call);
+        }
 
         /// <summary>Polls a condition on the UI thread until it holds, or fails the test.</summary>
         public static void WaitFor(Func<bool> condition, string what, int seconds = 60)
@@ -67,11 +76,14 @@ namespace DrareMex.Tests
 
         public static int LogMark() { lock (log.Lines) return log.Lines.Count; }
 
-        /// <summary>The exceptions the program's loops caught and logged since the mark.</summary>
-        public static List<string> ErrorsSince(int mark)
+        /// <summary>What the program wrote since the mark.</summary>
+        public static List<string> LinesSince(int mark)
         {
-            lock (log.Lines) return log.Lines.Skip(mark).Where(l => l != null && l.StartsWith("Error in")).ToList();
+            lock (log.Lines) return log.Lines.Skip(mark).Where(l => l != null).ToList();
         }
+
+        /// <summary>The exceptions the program's loops caught and logged since the mark.</summary>
+        public static List<string> ErrorsSince(int mark) => LinesSince(mark).Where(l => l.StartsWith("Error in")).ToList();
 
         static void Start()
         {

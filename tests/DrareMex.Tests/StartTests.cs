@@ -37,7 +37,12 @@ namespace DrareMex.Tests
             Assert.True(App.Ui(() => FormRegNewAccount.pMain.tbKeygen.ReadOnly));
             // The browser engine cannot load here: the form says so and stays up.
             App.WaitFor(() => FormRegNewAccount.pMain.lbWebViewStatus.Text != "", "the web view status");
-            Assert.True(App.Ui(() => FormRegNewAccount.pMain.Visible));
+            // Painting the form must not reach a control whose native paint Mono lacks.
+            int mark = App.LogMark();
+            App.Ui(() => FormRegNewAccount.pMain.Refresh());
+            Thread.Sleep(500);
+            Assert.True(App.Ui(() => FormRegNewAccount.pMain.Visible && !App.Main.IsDisposed && Application.OpenForms.OfType<FormMain>().Contains(App.Main)));
+            Assert.DoesNotContain(App.LinesSince(mark), l => l.Contains("Exception"));
             App.Ui(() => FormRegNewAccount.pMain.Hide());
         }
     }
