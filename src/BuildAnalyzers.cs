@@ -457,9 +457,8 @@ namespace DrareMex
             double sweepScore = 0;
 
             var prev = candles[sideStart - 1];
-            // sub holds up to lookbackBeforeBox bars and includes prev itself, which is
-            // sideStart-1.
-            var sub = candles.Skip(start).Take(sideStart - start).ToList();
+            // sub holds the bars before prev, which is sideStart-1, and excludes prev itself.
+            var sub = candles.Skip(start).Take(sideStart - 1 - start).ToList();
 
             // Fewer than 5 reference bars is treated as no evidence at all.
             if (sub.Count < 5)
@@ -468,8 +467,7 @@ namespace DrareMex
             double maxHigh = sub.Max(c => c.High);
             double minLow = sub.Min(c => c.Low);
 
-            // prev is one of the bars in sub, so sub's Min Low is never greater than prev.Low, the
-            // strict test below cannot pass, and in practice this always returns 0.
+            // prev is not in sub, so it is compared against the extremes of the bars before it.
             if (dir == TradeDirection.Long)
             {
                 // ロング：直前の安値を一度BOX内に突き刺して戻る（スイープ）
@@ -522,9 +520,6 @@ namespace DrareMex
             double edgeDist = Math.Abs((candles[sideStart].High + candles[sideStart].Low) / 2 -
                                        (candles[sideEnd].High + candles[sideEnd].Low) / 2);
 
-            // boxTop and boxBottom are still NaN at this point, so edgeRatio is NaN.
-            double edgeRatio = edgeDist / Math.Max(1, sideEnd - sideStart) / (boxTop - boxBottom);
-
 
             // --- 均衡度（買い・売り出来高の偏り）
             double upVol = 0, downVol = 0;
@@ -539,9 +534,6 @@ namespace DrareMex
             double equilibrium = 1.0 - Math.Abs(upVol - downVol) / Math.Max(1, upVol + downVol);
 
 
-            // Box高さ
-            double height = boxTop - boxBottom;
-
             // ATR（レンジ期間の値を使用）
             double aBox = ElholeIndicatorUtils.Average(atr, sideStart, sp.SidewaysBars);
 
@@ -549,8 +541,6 @@ namespace DrareMex
             // height/aBox が 0 になると「横ばいだから OK」と誤判定される可能性があるため
             if (double.IsNaN(aBox) || aBox <= 0) return false;
 
-            // レンジ上限（ATR比）
-            if (height > aBox * sp.AtrRangeMax) return false;
             // This recomputes the same value it set earlier.
             sideStart = sideEnd - sp.SidewaysBars + 1;
             if (sideStart < 0) return false;
@@ -598,8 +588,17 @@ namespace DrareMex
             if (boxTop <= boxBottom)
                 return false;
 
+            // Box高さ
+            double height = boxTop - boxBottom;
+
+            // レンジ上限（ATR比）
+            if (height > aBox * sp.AtrRangeMax) return false;
+
             // --- ボックスの高さ ---
             double rangeHeight = boxTop - boxBottom;
+
+            // edgeRatio uses the box height, so it is computed once boxTop and boxBottom are known.
+            double edgeRatio = edgeDist / Math.Max(1, sideEnd - sideStart) / (boxTop - boxBottom);
 
             // ATR比率（横ばい幅の評価）
             double atrRatio = rangeHeight / aBox;
