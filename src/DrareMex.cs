@@ -358,14 +358,14 @@ namespace DrareMex
             if (p.UseObvScore)               score += s.ObvScore;
             if (p.UseMacdScore)              score += s.MacdScore;
             if (p.UseAtrRiskRewardScore)     score += s.AtrRiskRewardScore;
+            if (p.UseSrInfluenceScore)       score += s.SrInfluenceScore;
 
             if (p.UseHoleStrengthScore)      score += p.HoleStrengthWeight      * s.HoleStrengthScore;
             if (p.UseBoxStrengthScore)       score += p.BoxStrengthWeight       * s.BoxStrengthScore;
             if (p.UseBreakoutStrengthScore)  score += p.BreakoutStrengthWeight  * s.BreakoutStrengthScore;
             if (p.UseRetestScore)            score += p.RetestWeight            * s.RetestScore;
             if (p.UseRegimeScore)            score += p.RegimeWeight            * s.RegimeScore;
-            // This adds SrInfluenceScore, not SrReactionScore, under the SR reaction weight.
-            if (p.UseSrReactionScore)        score += p.SrReactionWeight        * s.SrInfluenceScore;
+            if (p.UseSrReactionScore)        score += p.SrReactionWeight        * s.SrReactionScore;
             if (p.UseFailurePatternScore)    score += p.FailurePatternWeight    * s.FailurePatternScore;
             if (p.UseLiquiditySweepScore)    score += p.LiquiditySweepWeight    * s.LiquiditySweepScore;
             if (p.UseMlScore)                score += p.MlWeight                * s.MlScore;
@@ -666,11 +666,17 @@ namespace DrareMex
             for (int i = 0; i < count; i++)
             {
                 // The slow EMA is NaN before index slow-1, so the MACD line there is NaN. The
-                // signal EMA then sums NaNs and gives NaN throughout, and the histogram does too.
+                // signal EMA starts at the first valid MACD value, and is NaN before it.
                 macdLine[i] = emaFast[i] - emaSlow[i];
             }
 
-            var signalLine = EMA(macdLine, signal);
+            var signalLine = Enumerable.Repeat(double.NaN, count).ToArray();
+            int firstValid = Array.FindIndex(macdLine, v => !double.IsNaN(v));
+            if (firstValid >= 0)
+            {
+                var sig = EMA(macdLine.Skip(firstValid).ToList(), signal);
+                Array.Copy(sig, 0, signalLine, firstValid, sig.Length);
+            }
             var hist = new double[count];
             for (int i = 0; i < count; i++)
             {
