@@ -295,10 +295,10 @@ namespace DrareMex
 
                 if (isLong)
                 {
-                    // Long target is just below the hole top (0.98 x holeHigh by default). It
-                    // falls back to an ATR multiple when that would not be above both entry and
-                    // stop.
-                    tp1 = holeHigh * p.Tp1HoleOffsetRatio;
+                    // Long target is just below the hole top (98% of the hole height above
+                    // holeLow by default). It falls back to an ATR multiple when that would not
+                    // be above both entry and stop.
+                    tp1 = holeLow + (holeHigh - holeLow) * p.Tp1HoleOffsetRatio;
                     if (tp1 <= e || tp1 <= s.StopLoss)
                         tp1 = e + p.Tp1FallbackAtrMult * atr;
                 }

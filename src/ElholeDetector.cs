@@ -378,10 +378,9 @@ namespace DrareMex
         {
             if (dir == TradeDirection.Long)
             {
-                // For longs the offset ratio scales the hole's upper price, unlike shorts where it
-                // picks a point inside the hole; a target not above entry falls back to an ATR
-                // multiple.
-                double tp1 = hole.PriceHigh * p.Tp1HoleOffsetRatio;
+                // For longs, as for shorts, the offset ratio picks a point inside the hole; a
+                // target not above entry falls back to an ATR multiple.
+                double tp1 = hole.PriceLow + (hole.PriceHigh - hole.PriceLow) * p.Tp1HoleOffsetRatio;
                 return tp1 <= entryPrice ? entryPrice + atrAtBreakout * p.Tp1FallbackAtrMult : tp1;
             }
             else
