@@ -674,7 +674,7 @@ namespace DrareMex
             {
                 // The high word of WParam is the signed wheel delta; a positive value means the
                 // wheel rolled away from the user.
-                if ((short)((m.WParam.ToInt32() >> 16) & 0xffff) > 0)
+                if ((short)((m.WParam.ToInt64() >> 16) & 0xffff) > 0)
                 {
                     // Zooming in first restores the gap, then widens bodies one step per notch up
                     // to 50.
