@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.Linq;
 using System.Resources;
 using System.Text;
@@ -104,13 +105,13 @@ namespace DrareMex
                                 {
                                     // If any field of a row fails to parse, the whole row is
                                     // dropped without notice, so the list can be shorter than
-                                    // nCnt. Parsing uses the current culture.
-                                    if (double.TryParse(candleData[i][1], out fOpen) &&
-                                        double.TryParse(candleData[i][2], out fHigh) &&
-                                        double.TryParse(candleData[i][3], out fLow) &&
-                                        double.TryParse(candleData[i][4], out fClose) &&
-                                        double.TryParse(candleData[i][5], out fVolume) &&
-                                        double.TryParse(candleData[i][6], out fTurnOver) &&
+                                    // nCnt. Parsing uses the invariant culture.
+                                    if (double.TryParse(candleData[i][1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fOpen) &&
+                                        double.TryParse(candleData[i][2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fHigh) &&
+                                        double.TryParse(candleData[i][3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fLow) &&
+                                        double.TryParse(candleData[i][4], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fClose) &&
+                                        double.TryParse(candleData[i][5], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fVolume) &&
+                                        double.TryParse(candleData[i][6], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTurnOver) &&
                                         long.TryParse(candleData[i][0], out iTime))
                                     {
                                         // 방향 판단 (long = 종가가 시가보다 위)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -128,7 +129,7 @@ namespace DrareMex
                                 ListPrice[i].Text = strPrice;
                                 ListPrice[i].ForeColor = _Color.FontColorUp;
 
-                                if (double.TryParse(strPrice, out dPrice) && double.TryParse(jsonResponse.Data[i].size, out dVolume))
+                                if (double.TryParse(strPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dPrice) && double.TryParse(jsonResponse.Data[i].size, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dVolume))
                                 {
                                     // The shown value is size times price. Example: 0.5 at 60,000
                                     // gives 30,000.
@@ -150,7 +151,7 @@ namespace DrareMex
                                 ListPrice[i].Text = strPrice;
                                 ListPrice[i].ForeColor = _Color.FontColorDown;
 
-                                if (double.TryParse(strPrice, out dPrice) && double.TryParse(jsonResponse.Data[i].size, out dVolume))
+                                if (double.TryParse(strPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dPrice) && double.TryParse(jsonResponse.Data[i].size, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dVolume))
                                 {
                                     dVolume = dVolume * dPrice;
 
@@ -181,7 +182,7 @@ namespace DrareMex
                         {
                             if (jsonResponse.Data[i].side == "buy")
                             {
-                                if (double.TryParse(strPrice, out dPrice) && double.TryParse(jsonResponse.Data[i].size, out dVolume))
+                                if (double.TryParse(strPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dPrice) && double.TryParse(jsonResponse.Data[i].size, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dVolume))
                                 {
                                     dVolume = dVolume * dPrice;
                                     dValueBuy += dVolume;
@@ -189,7 +190,7 @@ namespace DrareMex
                             }
                             else if (jsonResponse.Data[i].side == "sell")
                             {
-                                if (double.TryParse(strPrice, out dPrice) && double.TryParse(jsonResponse.Data[i].size, out dVolume))
+                                if (double.TryParse(strPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dPrice) && double.TryParse(jsonResponse.Data[i].size, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dVolume))
                                 {
                                     dVolume = dVolume * dPrice;
                                     dValueSell += dVolume;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
@@ -58,9 +59,9 @@ namespace DrareMex
                         List<CandleData> candleList_Recv = new List<CandleData>();
                         foreach (string[] row in candleResponse.Data)
                         {
-                            if (long.TryParse(row[0], out long iTime) && double.TryParse(row[1], out double fOpen) &&
-                                double.TryParse(row[2], out double fHigh) && double.TryParse(row[3], out double fLow) &&
-                                double.TryParse(row[4], out double fClose) && double.TryParse(row[5], out double fVolume))
+                            if (long.TryParse(row[0], out long iTime) && double.TryParse(row[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double fOpen) &&
+                                double.TryParse(row[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double fHigh) && double.TryParse(row[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double fLow) &&
+                                double.TryParse(row[4], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double fClose) && double.TryParse(row[5], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double fVolume))
                             {
                                 candleList_Recv.Add(new CandleData { Symbol = strSymbol, CandleType = eChartTypeBuffer, Time = _Object.UnixTimeStampToDateTime(iTime), Open = fOpen, High = fHigh, Low = fLow, Close = fClose, Volume = fVolume });
                             }

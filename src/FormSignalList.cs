@@ -1,6 +1,7 @@
 using DrareMex.Properties;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.Text;
 using System.Text.Json;
@@ -679,12 +680,12 @@ namespace DrareMex
                                         // timestamp, is parsed last. A row with any unparsable
                                         // field is dropped without notice, so candles can be
                                         // shorter than result.
-                                        if (double.TryParse(result[j][1], out case1)
-                                            && double.TryParse(result[j][2], out case2)
-                                            && double.TryParse(result[j][3], out case3)
-                                            && double.TryParse(result[j][4], out tpOpen)
-                                            && double.TryParse(result[j][5], out tpClose)
-                                            && double.TryParse(result[j][6], out tvVol)
+                                        if (double.TryParse(result[j][1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out case1)
+                                            && double.TryParse(result[j][2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out case2)
+                                            && double.TryParse(result[j][3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out case3)
+                                            && double.TryParse(result[j][4], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tpOpen)
+                                            && double.TryParse(result[j][5], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tpClose)
+                                            && double.TryParse(result[j][6], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tvVol)
                                             && long.TryParse(result[j][0], out tlTimeStamp)
                                             )
                                         {

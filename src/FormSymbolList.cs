@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
@@ -345,7 +346,7 @@ namespace DrareMex
                         double nValue = 1400.0;
 
                         // Entry 1 of Country is read as the USD rate.
-                        if (double.TryParse(response.Country[1].Value, out nValue))
+                        if (double.TryParse(response.Country[1].Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out nValue))
                         {
                             FormMain.pMain.fUSDToKRW = nValue;
                             FormMain.pMain.bIsUSDInfoRecv = true;
@@ -762,16 +763,16 @@ namespace DrareMex
                 {
                     // Any field that fails to parse skips the whole symbol for this round. All of
                     // its stored values then stay as they were, so no row is ever half updated.
-                    if (double.TryParse(retDataList[n].high24h, out fHigh) == false) continue;
-                    if (double.TryParse(retDataList[n].low24h, out fLow) == false) continue;
-                    if (double.TryParse(retDataList[n].open24h, out fOpen) == false) continue;
-                    if (double.TryParse(retDataList[n].lastPr, out fClose) == false) continue;
-                    if (double.TryParse(retDataList[n].change24h, out fPersent) == false) continue;
+                    if (double.TryParse(retDataList[n].high24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fHigh) == false) continue;
+                    if (double.TryParse(retDataList[n].low24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fLow) == false) continue;
+                    if (double.TryParse(retDataList[n].open24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fOpen) == false) continue;
+                    if (double.TryParse(retDataList[n].lastPr, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fClose) == false) continue;
+                    if (double.TryParse(retDataList[n].change24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPersent) == false) continue;
                     // The exchange sends the daily change as a ratio. Multiplying by 100 gives a
                     // percent, e.g. 0.0123 becomes 1.23.
                     fPersent *= 100.0;
                     fForYesterday = fClose - fOpen;
-                    if (double.TryParse(retDataList[n].usdtVolume, out fQuoteVolume) == false) continue;
+                    if (double.TryParse(retDataList[n].usdtVolume, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fQuoteVolume) == false) continue;
 
                     if (fClose > fOpen)
                     {
@@ -823,16 +824,16 @@ namespace DrareMex
                     {
                         if (TickerInfoSymbolNameOriginal[zz] == retDataList[n].symbol)
                         {
-                            if (double.TryParse(retDataList[n].high24h, out fHigh) == false) break;
-                            if (double.TryParse(retDataList[n].low24h, out fLow) == false) break;
-                            if (double.TryParse(retDataList[n].open24h, out fOpen) == false) break;
-                            if (double.TryParse(retDataList[n].lastPr, out fClose) == false) break;
-                            if (double.TryParse(retDataList[n].change24h, out fPersent) == false) break;
+                            if (double.TryParse(retDataList[n].high24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fHigh) == false) break;
+                            if (double.TryParse(retDataList[n].low24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fLow) == false) break;
+                            if (double.TryParse(retDataList[n].open24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fOpen) == false) break;
+                            if (double.TryParse(retDataList[n].lastPr, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fClose) == false) break;
+                            if (double.TryParse(retDataList[n].change24h, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPersent) == false) break;
                             // This repeats the percent conversion from the fast path and must stay
                             // the same as it.
                             fPersent *= 100.0;
                             fForYesterday = fClose - fOpen;
-                            if (double.TryParse(retDataList[n].usdtVolume, out fQuoteVolume) == false) break;
+                            if (double.TryParse(retDataList[n].usdtVolume, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fQuoteVolume) == false) break;
 
                             if (fClose > fOpen)
                             {
