@@ -145,8 +145,8 @@ namespace DrareMex
                 return;
 
             // All three lists are rebuilt from scratch and stay index-aligned with candleList. The
-            // loop below reads back earlier entries of fListCCI_M and fListCCI_m, so they must be
-            // cleared together.
+            // loop below reads back earlier entries of fListCCI_M, so the lists must be cleared
+            // together.
             fListCCI.Clear();
             fListCCI_M.Clear();
             fListCCI_m.Clear();
@@ -186,17 +186,15 @@ namespace DrareMex
 
                 //PeriodCnt 일 동안의 ( 현재 봉의 고,저,종가 / 3 인 M ) 의 합 / PeriodCnt
                 fm = fSum_M / fPeriodCnt;
-                // m has to be stored per bar because the deviation sum below reads each earlier
-                // bar's own m.
+                // m is stored per bar so the list stays index-aligned with candleList.
                 fListCCI_m.Add(fm);
                 //--------------------------------------------
 
                 fSum_MAD = Math.Abs(fM - fm);
                 for (int j = i - 1; j >= nStartIndex; j--)
                 {
-                    // Each earlier bar contributes its distance from its own window mean m[j], not
-                    // from the current fm.
-                    fSum_MAD += Math.Abs(fListCCI_M[j] - fListCCI_m[j]);
+                    // Each earlier bar contributes its distance from the current window mean fm.
+                    fSum_MAD += Math.Abs(fListCCI_M[j] - fm);
                 }
 
                 // A flat window, including the first candle where M equals m, gives a deviation of
