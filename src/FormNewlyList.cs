@@ -160,51 +160,61 @@ namespace DrareMex
         /// </summary>
         private void lbSymbolGainer0_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 10 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 10];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer1_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 9 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 9];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer2_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 8 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 8];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer3_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 7 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 7];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer4_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 6 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 6];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer5_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 5 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 5];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer6_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 4 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 4];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer7_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 3 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 3];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer8_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 2 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 2];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbSymbolGainer9_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 1 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 1];
             FormChartMain.pMain.fVolumeOld = 0;
         }
@@ -215,51 +225,61 @@ namespace DrareMex
         /// </summary>
         private void lbPerGainer0_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 10 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 10];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer1_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 9 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 9];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer2_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 8 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 8];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer3_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 7 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 7];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer4_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 6 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 6];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer5_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 5 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 5];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer6_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 4 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 4];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer7_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 3 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 3];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer8_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 2 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 2];
             FormChartMain.pMain.fVolumeOld = 0;
         }
         private void lbPerGainer9_Click(object sender, EventArgs e)
         {
+            if (FormSymbolList.nAllSymbolListCnt - 1 < 0) return;
             FormChartMain.pMain.strSymbolBuffer = FormSymbolList.TickerInfoSymbolNameOriginal[FormSymbolList.nAllSymbolListCnt - 1];
             FormChartMain.pMain.fVolumeOld = 0;
         }

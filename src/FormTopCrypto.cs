@@ -474,145 +474,169 @@ namespace DrareMex
             // Removes the literal "(U)" tag and appends "USDT", so "BTC(U)" becomes "BTCUSDT". The
             // list is rewritten every pass, and the click resolves to whatever the loop stored
             // last for this row. Before the first pass with at least 12 symbols the list is empty
-            // and this index is out of range.
+            // and the click does nothing.
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[0], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer1_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[1], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer2_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[2], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer3_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[3], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer4_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[4], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer5_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[5], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer6_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[6], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer7_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[7], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer8_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[8], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer9_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[9], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer10_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[10], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolGainer11_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[11], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser0_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[0], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser1_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[1], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser2_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[2], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser3_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[3], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser4_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[4], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser5_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[5], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser6_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[6], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser7_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[7], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser8_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[8], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser9_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[9], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser10_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[10], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbSymbolLoser11_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[11], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
@@ -623,144 +647,168 @@ namespace DrareMex
         /// </summary>
         private void lbPerGainer0_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[0], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer1_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[1], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer2_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[2], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer3_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[3], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer4_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[4], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer5_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[5], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer6_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[6], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer7_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[7], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer8_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[8], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer9_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[9], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer10_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[10], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerGainer11_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayGainer.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayGainer[11], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser0_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[0], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser1_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[1], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser2_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[2], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser3_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[3], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser4_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[4], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser5_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[5], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser6_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[6], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser7_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[7], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser8_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[8], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser9_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[9], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser10_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[10], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
 
         private void lbPerLoser11_Click(object sender, EventArgs e)
         {
+            if (SymbolNameDisplayLoser.Count == 0) return;
             FormChartMain.pMain.strSymbolBuffer = System.Text.RegularExpressions.Regex.Replace(SymbolNameDisplayLoser[11], @"\(U\)", "") + "USDT";
             FormChartMain.pMain.fVolumeOld = 0.0;
         }
