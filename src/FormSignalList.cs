@@ -437,7 +437,7 @@ namespace DrareMex
 
                     // 거래대금을 기준으로 얼마 이하는 안 할 것인지..
                     double dSelVecalue = 3000000000; // 30억
-                    int nStopCount = 0;
+                    int nStopCount = nSymbolCount;
                     // The lists are sorted by quote volume, largest first, so the first symbol
                     // under the cutoff ends the scan range. Only indices 0 .. nStopCount-1 are
                     // scanned this pass.
