@@ -452,14 +452,15 @@ namespace DrareMex
 
                 }
                 // The ticker loop starts only after the Upbit names are loaded, so the "(U)" marks
-                // exist when the list is first built. If the request or parsing throws, this line
-                // is not reached and the ticker loop is not started here.
+                // exist when the list is first built. If the request or parsing throws, the ticker
+                // loop is started from the catch block instead, without the "(U)" marks.
                 pMain.StartTaskSymbolListAllTicker();
             }
             catch (Exception ex)
             {
                 // 예외 처리
                 Console.WriteLine("Error in Upbit Symbol List: " + ex.Message);
+                pMain.StartTaskSymbolListAllTicker();
             }
 
         }
@@ -759,7 +760,7 @@ namespace DrareMex
             {
                 // This is the fast path. It applies when the response keeps the same order as when
                 // the list was built. Row n is then updated in place.
-                if (TickerInfoSymbolNameOriginal[n] == retDataList[n].symbol)
+                if (n < TickerInfoSymbolNameOriginal.Count && TickerInfoSymbolNameOriginal[n] == retDataList[n].symbol)
                 {
                     // Any field that fails to parse skips the whole symbol for this round. All of
                     // its stored values then stay as they were, so no row is ever half updated.
@@ -820,7 +821,7 @@ namespace DrareMex
                     // This fallback runs when the order has shifted. It finds the stored row by
                     // symbol name and writes the values there, so rows stay keyed to the original
                     // list. A symbol missing from the stored list is skipped.
-                    for (int zz = 0; zz < nCnt; zz++)
+                    for (int zz = 0; zz < TickerInfoSymbolNameOriginal.Count; zz++)
                     {
                         if (TickerInfoSymbolNameOriginal[zz] == retDataList[n].symbol)
                         {
