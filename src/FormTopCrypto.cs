@@ -263,9 +263,9 @@ namespace DrareMex
                             }
 
                             // 심볼명 및 % 표시
-                            ListGainerSymbol[i].Text = SymbolNameDisplayGainer[i];
-                            // The percent comes from this pass's sort, while the name above still
-                            // comes from the previous pass's list. Format example: 1234.5 gives
+                            ListGainerSymbol[i].Text = lstSymbolTemp[i];
+                            // The percent comes from this pass's sort, as does the name above.
+                            // Format example: 1234.5 gives
                             // "1,234.500%" and -0.25 gives "-0.250%". Separators follow the
                             // current culture.
                             ListGainerPer[i].Text = string.Format("{0:#,0.000}%", lstPercent[i]);
@@ -368,7 +368,7 @@ namespace DrareMex
                             }
 
                             // 심볼명 및 % 표시
-                            ListLoserSymbol[i].Text = SymbolNameDisplayLoser[i];
+                            ListLoserSymbol[i].Text = lstSymbolTemp[lstSymbolTemp.Count - 12 + i];
                             ListLoserPer[i].Text = string.Format("{0:#,0.000}%", lstPercent[lstSymbolTemp.Count - 12 + i]);
 
                             // 시그널 갱신
