@@ -667,9 +667,9 @@ namespace DrareMex
                 // 직전 스윙 고점/저점
                 int prevSwingHighIndex = -1;
                 int prevSwingLowIndex = -1;
-                // Searching backward from i-1 finds the nearest flagged swings before the current
-                // candle. Those swings may have been confirmed by candles after i.
-                for (int k = i - 1; k >= 0; k--)
+                // Searching backward from i-2 finds the nearest flagged swings before the current
+                // candle whose two right-side candles are already known at i.
+                for (int k = i - 2; k >= 0; k--)
                 {
                     if (prevSwingHighIndex < 0 && swingHigh[k]) prevSwingHighIndex = k;
                     if (prevSwingLowIndex < 0 && swingLow[k]) prevSwingLowIndex = k;
@@ -1469,11 +1469,11 @@ namespace DrareMex
                 bool bullExhaustion = rsi > 70 && upperWickRatio >= 0.4;
                 bool bearExhaustion = rsi < 30 && lowerWickRatio >= 0.4;
                 // The bullish case is checked first. On a candle that meets both conditions, only
-                // the LONG exhaustion candidate is added.
+                // the SHORT exhaustion candidate is added.
                 if (bullExhaustion)
-                    AddCandidate(SpikeType.ExhaustionSpike, "LONG", 0.75);
-                else if (bearExhaustion)
                     AddCandidate(SpikeType.ExhaustionSpike, "SHORT", 0.75);
+                else if (bearExhaustion)
+                    AddCandidate(SpikeType.ExhaustionSpike, "LONG", 0.75);
             }
 
             // VolumeClimax
@@ -1577,12 +1577,12 @@ namespace DrareMex
             if (best.Dir == "LONG")
             {
                 // The stop goes at the last confirmed swing on the opposite side. If there is
-                // none, it falls back to the spike candle's own extreme.
-                stop = infoAtIdx.HasPrevSwingLow ? infoAtIdx.PrevSwingLow : c3.Low;
+                // none, or it is not beyond the entry, it falls back to the spike candle's own extreme.
+                stop = infoAtIdx.HasPrevSwingLow && infoAtIdx.PrevSwingLow < entry ? infoAtIdx.PrevSwingLow : c3.Low;
             }
             else
             {
-                stop = infoAtIdx.HasPrevSwingHigh ? infoAtIdx.PrevSwingHigh : c3.High;
+                stop = infoAtIdx.HasPrevSwingHigh && infoAtIdx.PrevSwingHigh > entry ? infoAtIdx.PrevSwingHigh : c3.High;
             }
 
             double risk = Math.Abs(entry - stop);
