@@ -697,7 +697,10 @@ namespace DrareMex
             }
 
             // 4️⃣ AnalyzeMeta 호출
+            bool enableCalib = p.EnableAutoCalibration;
+            p.EnableAutoCalibration = false;
             var points = AnalyzeMeta(candles, p, out scores);
+            p.EnableAutoCalibration = enableCalib;
 
             _FinalScoreList = scores;
             return points;
@@ -728,14 +731,14 @@ namespace DrareMex
                 // 150th.
                 int topIndex = Math.Max(1, (int)(sorted.Count * fScale));
                 fTop5 = sorted[topIndex - 1];
-                // These indices need at least 3 × topIndex scores; with fewer, sorted[...] throws
-                // ArgumentOutOfRangeException (e.g. 2 scores give topIndex 1 and index 2).
-                fTop10 = sorted[topIndex * 2 - 1];
-                fTop15 = sorted[topIndex * 3 - 1];
+                // These indices are limited to the available scores; with fewer than 3 × topIndex
+                // scores the deeper cuts fall back to the last (or first) score.
+                fTop10 = sorted[Math.Min(topIndex * 2, sorted.Count) - 1];
+                fTop15 = sorted[Math.Min(topIndex * 3, sorted.Count) - 1];
 
                 fLow5 = sorted[sorted.Count - topIndex];
-                fLow10 = sorted[sorted.Count - topIndex * 2];
-                fLow15 = sorted[sorted.Count - topIndex * 3];
+                fLow10 = sorted[sorted.Count - Math.Min(topIndex * 2, sorted.Count)];
+                fLow15 = sorted[sorted.Count - Math.Min(topIndex * 3, sorted.Count)];
             }
             else
             {
