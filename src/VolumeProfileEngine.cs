@@ -382,6 +382,7 @@ namespace DrareMex
                     {
                         Price = (cur.Price * cur.VolumeRatio + next.Price * next.VolumeRatio) / Math.Max(1e-12, cur.VolumeRatio + next.VolumeRatio),
                         VolumeRatio = Math.Max(cur.VolumeRatio, next.VolumeRatio),
+                        DeltaRatio = Math.Max(cur.DeltaRatio, next.DeltaRatio),
                         TouchCount = cur.TouchCount + next.TouchCount,
                         IsPOC = cur.IsPOC || next.IsPOC,
                         InValueArea = cur.InValueArea || next.InValueArea,
