@@ -21,6 +21,15 @@ namespace DrareMex.Tests
                 () => MyDepthProvider.Calculate(candles), new SimpleWinRateTuner()).Scan();
         }
 
+        /// <summary>Bars one wide around level(i), half bought and half sold.</summary>
+        static List<CandleData> Bars(int nCount, Func<int, double> level, Func<int, double> volume) =>
+            Enumerable.Range(0, nCount).Select(i => new CandleData
+            {
+                Symbol = "TESTUSDT", CandleType = ChartType.Min15, Time = new DateTime(2026, 1, 1).AddMinutes(15 * i),
+                Open = level(i), Close = level(i) + 0.01, High = level(i) + 0.5, Low = level(i) - 0.5,
+                Volume = volume(i), VolumeBase = volume(i), BuyVolume = volume(i) / 2, SellVolume = volume(i) / 2
+            }).ToList();
+
         [Fact]
         public void ReportBuilderFillsEveryMemberFromSpikeScan()
         {
@@ -59,6 +68,55 @@ namespace DrareMex.Tests
             Assert.Equal(sample.Symbol, vm.Symbol);
             Assert.Equal(sample.FullReportText, vm.FullReportText);
             Assert.Same(MarketReportViewModel.CreateSample().GetType(), MarketReportBuilder.BuildMarketReportViewModelFromEngine(null).GetType());
+        }
+
+        [Fact]
+        public void SpikeScanTradesAnExhaustionAgainstItsTrend()
+        {
+            // An exhaustion candle over RSI 70 is a short, one under RSI 30 a long.
+            foreach (int nSeed in new[] { 9, 12 })
+            {
+                SpikeEngineV8ScanResult result = Scan(TestCandles.Walk(400, 15, nSeed));
+                List<FuturesSpikeSignal> exhaustions = result.Signals.Where(s => s.SpikeType == SpikeType.ExhaustionSpike).ToList();
+                Assert.NotEmpty(exhaustions);
+                Assert.All(exhaustions, s => Assert.Equal(result.FullAnalysis.Candles.First(c => c.Time == s.Time).Rsi > 70 ? "SHORT" : "LONG", s.Direction));
+            }
+        }
+
+        [Fact]
+        public void HoleDetectorBoxSweepAndMacdRules()
+        {
+            // The box is the 22 bars before bar 70 (the strictest preset): a flat range passes, a
+            // slow climb taller than 1.8 ATR does not, nor does a range whose volume sits at its top.
+            bool Box(List<CandleData> c) => SidewaysAnalyzer.DetectAdvancedSidewaysBox(c, ElholeIndicatorUtils.ATR(c, 14), 70, new ElholeParams(), SidewayPreset.Conservative, out _, out _, out _, out _, out _);
+            List<CandleData> flat = Bars(80, i => 100, i => 1000);
+            Assert.True(Box(flat));
+            Assert.False(Box(Bars(80, i => 100 + 0.09 * i, i => 1000)));
+            Assert.False(Box(Bars(80, i => i % 2 == 0 ? 100 : 101.5, i => i % 2 == 0 ? 10 : 1000)));
+
+            // The bar before the box dips under the 20 bars before it and closes back: a long sweep.
+            Assert.Equal(0.0, LiquiditySweepAnalyzer.ComputeSweepScore(flat, 48, 69, TradeDirection.Long));
+            flat[47].Low = 98;
+            Assert.Equal(1.0, LiquiditySweepAnalyzer.ComputeSweepScore(flat, 48, 69, TradeDirection.Long));
+
+            // The signal line starts once the slow EMA and then its own period have values.
+            var (_, signal, hist) = ElholeIndicatorUtils.MACD(TestCandles.Walk(100, 15, 1).Select(c => c.Close).ToList(), 12, 26, 9);
+            Assert.Equal(33, Array.FindIndex(signal, v => !double.IsNaN(v)));
+            Assert.False(double.IsNaN(hist[99]));
+        }
+
+        [Fact]
+        public void MetaLineKeepsItsPercentileCutsAndRunsOnTwoCandles()
+        {
+            // Calm bars (ATR near 0.1% of price) make auto-calibration shift the thresholds; the
+            // cuts taken from the score percentiles reach the second pass unshifted.
+            var p = new MetaParams();
+            List<MetaPoint> points = MetaCalculator.CalcAiMetaLine(Bars(400, i => 1000 + 3 * Math.Sin(i / 5.0), i => 1000), p, out List<double> scores, out double fTop5, out double fLow5);
+            Assert.Equal(400, points.Count);
+            Assert.Equal(fTop5, p.L3Threshold);
+            Assert.Equal(fLow5, p.S3Threshold);
+
+            Assert.Equal(2, MetaCalculator.CalcAiMetaLine(TestCandles.Walk(2, 15, 5), new MetaParams(), out _, out _, out _).Count);
         }
 
         [Fact]
