@@ -23,6 +23,12 @@ namespace DrareMex.Tests
             Assert.False(App.Ui(() => FormChartMain.pMain.bTaskReciveCandleDataRunning));
             Assert.Equal(0, App.Ui(() => FormSymbolList.nAllSymbolListCnt));
             Assert.False(App.Ui(() => FormMain.pMain.bIsUSDInfoRecv));
+
+            // A click on a top-gainer or newly-listed row before any symbol has come in does nothing.
+            string strSymbol = App.Ui(() => FormChartMain.pMain.strSymbolBuffer);
+            App.Call(FormTopCrypto.pMain, "lbSymbolGainer0_Click", null, EventArgs.Empty);
+            App.Call(FormNewlyList.pMain, "lbSymbolGainer0_Click", null, EventArgs.Empty);
+            Assert.Equal(strSymbol, App.Ui(() => FormChartMain.pMain.strSymbolBuffer));
         }
 
         [Fact]
