@@ -610,8 +610,7 @@ namespace DrareMex
             // Rebuilds every per-symbol list from the buffered response, so index n of each
             // TickerInfo and SortingTickerInfo list refers to the same symbol. It runs only on the
             // first successful ticker response.
-            List<FuturesTickerData> retDataList = new List<FuturesTickerData>();
-            retDataList = _Object.ListDeepCopy(FuturesTickerDataBuffer);
+            List<FuturesTickerData> retDataList = _Object.ListDeepCopy(FuturesTickerDataBuffer);
 
             int nCnt = retDataList.Count;
 
@@ -741,8 +740,7 @@ namespace DrareMex
          */
         public void UpdateTickerInfoData()
         {
-            List<FuturesTickerData> retDataList = new List<FuturesTickerData>();
-            retDataList = _Object.ListDeepCopy(FuturesTickerDataBuffer);
+            List<FuturesTickerData> retDataList = _Object.ListDeepCopy(FuturesTickerDataBuffer);
 
             int nCnt = retDataList.Count;
 
