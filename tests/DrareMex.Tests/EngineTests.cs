@@ -111,7 +111,7 @@ namespace DrareMex.Tests
             // Calm bars (ATR near 0.1% of price) make auto-calibration shift the thresholds; the
             // cuts taken from the score percentiles reach the second pass unshifted.
             var p = new MetaParams();
-            List<MetaPoint> points = MetaCalculator.CalcAiMetaLine(Bars(400, i => 1000 + 3 * Math.Sin(i / 5.0), i => 1000), p, out List<double> scores, out double fTop5, out double fLow5);
+            List<MetaPoint> points = MetaCalculator.CalcAiMetaLine(Bars(400, i => 1000 + 3 * Math.Sin(i / 5.0), i => 1000), p, out _, out double fTop5, out double fLow5);
             Assert.Equal(400, points.Count);
             Assert.Equal(fTop5, p.L3Threshold);
             Assert.Equal(fLow5, p.S3Threshold);
